@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
 using System.Drawing.Drawing2D;
 using System.IO.Compression;
 using System.Management;
@@ -13,7 +17,127 @@ namespace Xam17M_S
 {
     public partial class frmMain : Form
     {
+        [AccessedThroughProperty("btnJKOption")]
+        private Button _btnJKOption;
+        [AccessedThroughProperty("lblTiiki")]
+        private Label _lblTiiki;
+        [AccessedThroughProperty("btnTiiki北海道")]
+        private Button _btnTiiki北海道;
+        [AccessedThroughProperty("btnTiiki青森")]
+        private Button _btnTiiki青森;
+        [AccessedThroughProperty("btnTiiki秋田")]
+        private Button _btnTiiki秋田;
+        [AccessedThroughProperty("btnTiiki岩手")]
+        private Button _btnTiiki岩手;
+        [AccessedThroughProperty("btnTiiki宮城")]
+        private Button _btnTiiki宮城;
+        [AccessedThroughProperty("btnTiiki福島")]
+        private Button _btnTiiki福島;
+        [AccessedThroughProperty("btnTiiki山形")]
+        private Button _btnTiiki山形;
+        [AccessedThroughProperty("btnTiiki茨城")]
+        private Button _btnTiiki茨城;
+        [AccessedThroughProperty("btnTiiki栃木")]
+        private Button _btnTiiki栃木;
+        [AccessedThroughProperty("btnTiiki群馬")]
+        private Button _btnTiiki群馬;
+        [AccessedThroughProperty("btnTiiki埼玉")]
+        private Button _btnTiiki埼玉;
+        [AccessedThroughProperty("btnTiiki千葉")]
+        private Button _btnTiiki千葉;
+        [AccessedThroughProperty("btnTiiki東京")]
+        private Button _btnTiiki東京;
+        [AccessedThroughProperty("btnTiiki神奈川")]
+        private Button _btnTiiki神奈川;
+        [AccessedThroughProperty("btnTiiki新潟")]
+        private Button _btnTiiki新潟;
+        [AccessedThroughProperty("btnTiiki富山")]
+        private Button _btnTiiki富山;
+        [AccessedThroughProperty("btnTiiki石川")]
+        private Button _btnTiiki石川;
+        [AccessedThroughProperty("btnTiiki福井")]
+        private Button _btnTiiki福井;
+        [AccessedThroughProperty("btnTiiki山梨")]
+        private Button _btnTiiki山梨;
+        [AccessedThroughProperty("btnTiiki長野")]
+        private Button _btnTiiki長野;
+        [AccessedThroughProperty("btnTiiki岐阜")]
+        private Button _btnTiiki岐阜;
+        [AccessedThroughProperty("btnTiiki静岡")]
+        private Button _btnTiiki静岡;
+        [AccessedThroughProperty("btnTiiki愛知")]
+        private Button _btnTiiki愛知;
+        [AccessedThroughProperty("btnTiiki三重")]
+        private Button _btnTiiki三重;
+        [AccessedThroughProperty("btnTiiki滋賀")]
+        private Button _btnTiiki滋賀;
+        [AccessedThroughProperty("btnTiiki京都")]
+        private Button _btnTiiki京都;
+        [AccessedThroughProperty("btnTiiki大阪")]
+        private Button _btnTiiki大阪;
+        [AccessedThroughProperty("btnTiiki兵庫")]
+        private Button _btnTiiki兵庫;
+        [AccessedThroughProperty("btnTiiki奈良")]
+        private Button _btnTiiki奈良;
+        [AccessedThroughProperty("btnTiiki和歌山")]
+        private Button _btnTiiki和歌山;
+        [AccessedThroughProperty("btnTiiki鳥取")]
+        private Button _btnTiiki鳥取;
+        [AccessedThroughProperty("btnTiiki島根")]
+        private Button _btnTiiki島根;
+        [AccessedThroughProperty("btnTiiki岡山")]
+        private Button _btnTiiki岡山;
+        [AccessedThroughProperty("btnTiiki広島")]
+        private Button _btnTiiki広島;
+        [AccessedThroughProperty("btnTiiki山口")]
+        private Button _btnTiiki山口;
+        [AccessedThroughProperty("btnTiiki徳島")]
+        private Button _btnTiiki徳島;
+        [AccessedThroughProperty("btnTiiki香川")]
+        private Button _btnTiiki香川;
+        [AccessedThroughProperty("btnTiiki愛媛")]
+        private Button _btnTiiki愛媛;
+        [AccessedThroughProperty("btnTiiki高知")]
+        private Button _btnTiiki高知;
+        [AccessedThroughProperty("btnTiiki福岡")]
+        private Button _btnTiiki福岡;
+        [AccessedThroughProperty("btnTiiki佐賀")]
+        private Button _btnTiiki佐賀;
+        [AccessedThroughProperty("btnTiiki長崎")]
+        private Button _btnTiiki長崎;
+        [AccessedThroughProperty("btnTiiki熊本")]
+        private Button _btnTiiki熊本;
+        [AccessedThroughProperty("btnTiiki大分")]
+        private Button _btnTiiki大分;
+        [AccessedThroughProperty("btnTiiki宮崎")]
+        private Button _btnTiiki宮崎;
+        [AccessedThroughProperty("btnTiiki沖縄")]
+        private Button _btnTiiki沖縄;
+        [AccessedThroughProperty("btnTiiki鹿児島")]
+        private Button _btnTiiki鹿児島;
+        [AccessedThroughProperty("pnlTiiki")]
+        private Panel _pnlTiiki;
+        [AccessedThroughProperty("lboxJKTiiki")]
+        private ListBox _lboxJKTiiki;
+        [AccessedThroughProperty("chkJKNendo2016")]
+        private CheckBox _chkJKNendo2016;
+        [AccessedThroughProperty("chkJKNendo2017")]
+        private CheckBox _chkJKNendo2017;
+        [AccessedThroughProperty("Label43")]
+        private Label _Label43;
+        [AccessedThroughProperty("Label44")]
+        private Label _Label44;
+        [AccessedThroughProperty("lblDaigaku50")]
+        private Label _lblDaigaku50;
+        [AccessedThroughProperty("btnDaigakuA")]
+        private Button _btnDaigakuA;
+        [AccessedThroughProperty("dgvResult")]
+        private DataGridView _dgvResult;
 
+        /// <summary>
+        /// The rows of the data file, read once when the form loads; every search picks from them.
+        /// </summary>
+        private List<string[]> daigakuRows;
 
         /// <summary>
         /// Clicks on this button are routed to btnJKOption_Click only through this setter, so any
@@ -1408,6 +1532,165 @@ namespace Xam17M_S
                     _btnDaigakuA.Click += EventHandler;
                 }
             }
+        }
+
+        /// <summary>
+        /// The result of the search. It is read-only and carries no wired events.
+        /// </summary>
+        internal virtual DataGridView dgvResult
+        {
+            get
+            {
+                return _dgvResult;
+            }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _dgvResult = value;
+            }
+        }
+
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Reads the data file beside the exe into the result grid's columns and rows, then shows
+        /// every row that the start conditions let through.
+        /// </summary>
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            string[] lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Daigaku.csv"), Encoding.UTF8);
+            foreach (string name in lines[0].Split(','))
+            {
+                dgvResult.Columns.Add(name, name);
+            }
+
+            daigakuRows = lines.Skip(1).Where(line => line.Length > 0).Select(line => line.Split(',')).ToList();
+            SearchDaigaku("");
+        }
+
+        private void btnJKOption_Click(object sender, EventArgs e)
+        {
+            pnlTiiki.Visible = !pnlTiiki.Visible;
+        }
+
+        private void btnTiiki北海道_Click(object sender, EventArgs e) { SetJKTiiki("北海道"); }
+        private void btnTiiki青森_Click(object sender, EventArgs e) { SetJKTiiki("青森"); }
+        private void btnTiiki秋田_Click(object sender, EventArgs e) { SetJKTiiki("秋田"); }
+        private void btnTiiki岩手_Click(object sender, EventArgs e) { SetJKTiiki("岩手"); }
+        private void btnTiiki宮城_Click(object sender, EventArgs e) { SetJKTiiki("宮城"); }
+        private void btnTiiki福島_Click(object sender, EventArgs e) { SetJKTiiki("福島"); }
+        private void btnTiiki山形_Click(object sender, EventArgs e) { SetJKTiiki("山形"); }
+        private void btnTiiki茨城_Click(object sender, EventArgs e) { SetJKTiiki("茨城"); }
+        private void btnTiiki栃木_Click(object sender, EventArgs e) { SetJKTiiki("栃木"); }
+        private void btnTiiki群馬_Click(object sender, EventArgs e) { SetJKTiiki("群馬"); }
+        private void btnTiiki埼玉_Click(object sender, EventArgs e) { SetJKTiiki("埼玉"); }
+        private void btnTiiki千葉_Click(object sender, EventArgs e) { SetJKTiiki("千葉"); }
+        private void btnTiiki東京_Click(object sender, EventArgs e) { SetJKTiiki("東京"); }
+        private void btnTiiki神奈川_Click(object sender, EventArgs e) { SetJKTiiki("神奈川"); }
+        private void btnTiiki新潟_Click(object sender, EventArgs e) { SetJKTiiki("新潟"); }
+        private void btnTiiki富山_Click(object sender, EventArgs e) { SetJKTiiki("富山"); }
+        private void btnTiiki石川_Click(object sender, EventArgs e) { SetJKTiiki("石川"); }
+        private void btnTiiki福井_Click(object sender, EventArgs e) { SetJKTiiki("福井"); }
+        private void btnTiiki山梨_Click(object sender, EventArgs e) { SetJKTiiki("山梨"); }
+        private void btnTiiki長野_Click(object sender, EventArgs e) { SetJKTiiki("長野"); }
+        private void btnTiiki岐阜_Click(object sender, EventArgs e) { SetJKTiiki("岐阜"); }
+        private void btnTiiki静岡_Click(object sender, EventArgs e) { SetJKTiiki("静岡"); }
+        private void btnTiiki愛知_Click(object sender, EventArgs e) { SetJKTiiki("愛知"); }
+        private void btnTiiki三重_Click(object sender, EventArgs e) { SetJKTiiki("三重"); }
+        private void btnTiiki滋賀_Click(object sender, EventArgs e) { SetJKTiiki("滋賀"); }
+        private void btnTiiki京都_Click(object sender, EventArgs e) { SetJKTiiki("京都"); }
+        private void btnTiiki大阪_Click(object sender, EventArgs e) { SetJKTiiki("大阪"); }
+        private void btnTiiki兵庫_Click(object sender, EventArgs e) { SetJKTiiki("兵庫"); }
+        private void btnTiiki奈良_Click(object sender, EventArgs e) { SetJKTiiki("奈良"); }
+        private void btnTiiki和歌山_Click(object sender, EventArgs e) { SetJKTiiki("和歌山"); }
+        private void btnTiiki鳥取_Click(object sender, EventArgs e) { SetJKTiiki("鳥取"); }
+        private void btnTiiki島根_Click(object sender, EventArgs e) { SetJKTiiki("島根"); }
+        private void btnTiiki岡山_Click(object sender, EventArgs e) { SetJKTiiki("岡山"); }
+        private void btnTiiki広島_Click(object sender, EventArgs e) { SetJKTiiki("広島"); }
+        private void btnTiiki山口_Click(object sender, EventArgs e) { SetJKTiiki("山口"); }
+        private void btnTiiki徳島_Click(object sender, EventArgs e) { SetJKTiiki("徳島"); }
+        private void btnTiiki香川_Click(object sender, EventArgs e) { SetJKTiiki("香川"); }
+        private void btnTiiki愛媛_Click(object sender, EventArgs e) { SetJKTiiki("愛媛"); }
+        private void btnTiiki高知_Click(object sender, EventArgs e) { SetJKTiiki("高知"); }
+        private void btnTiiki福岡_Click(object sender, EventArgs e) { SetJKTiiki("福岡"); }
+        private void btnTiiki佐賀_Click(object sender, EventArgs e) { SetJKTiiki("佐賀"); }
+        private void btnTiiki長崎_Click(object sender, EventArgs e) { SetJKTiiki("長崎"); }
+        private void btnTiiki熊本_Click(object sender, EventArgs e) { SetJKTiiki("熊本"); }
+        private void btnTiiki大分_Click(object sender, EventArgs e) { SetJKTiiki("大分"); }
+        private void btnTiiki宮崎_Click(object sender, EventArgs e) { SetJKTiiki("宮崎"); }
+        private void btnTiiki沖縄_Click(object sender, EventArgs e) { SetJKTiiki("沖縄"); }
+        private void btnTiiki鹿児島_Click(object sender, EventArgs e) { SetJKTiiki("鹿児島"); }
+
+        /// <summary>
+        /// Puts the prefecture into the condition list, or takes it out when it is listed already,
+        /// and searches again without a 50音 condition.
+        /// </summary>
+        private void SetJKTiiki(string tiiki)
+        {
+            if (lboxJKTiiki.Items.Contains(tiiki))
+            {
+                lboxJKTiiki.Items.Remove(tiiki);
+            }
+            else
+            {
+                lboxJKTiiki.Items.Add(tiiki);
+            }
+
+            SearchDaigaku("");
+        }
+
+        private void btnDaigakuA_Click(object sender, EventArgs e)
+        {
+            SearchDaigaku("アイウエオ");
+        }
+
+        /// <summary>
+        /// Shows the rows whose year box is checked and whose prefecture is in lboxJKTiiki (an empty
+        /// list means every prefecture). A non-empty daigaku50 also asks for a reading that starts
+        /// with one of its kana.
+        /// </summary>
+        private void SearchDaigaku(string daigaku50)
+        {
+            dgvResult.Rows.Clear();
+            foreach (string[] row in daigakuRows)
+            {
+                bool nendo = (row[0] == "2016" && chkJKNendo2016.Checked) || (row[0] == "2017" && chkJKNendo2017.Checked);
+                bool tiiki = lboxJKTiiki.Items.Count == 0 || lboxJKTiiki.Items.Contains(row[1]);
+                if (nendo && tiiki && (daigaku50.Length == 0 || daigaku50.IndexOf(row[3][0]) >= 0))
+                {
+                    dgvResult.Rows.Add(row);
+                }
+            }
+        }
+
+        private void MenuTResultExp_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "CSV ファイル (*.csv)|*.csv", DefaultExt = "csv" })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    ExportResult(dialog.FileName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the grid's header and rows, in the order the grid shows them, as UTF-8 CSV.
+        /// </summary>
+        internal void ExportResult(string path)
+        {
+            List<string> lines = new List<string>();
+            lines.Add(string.Join(",", dgvResult.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText)));
+            foreach (DataGridViewRow row in dgvResult.Rows)
+            {
+                lines.Add(string.Join(",", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value)));
+            }
+
+            File.WriteAllLines(path, lines, Encoding.UTF8);
         }
     }
 }
