@@ -22,15 +22,15 @@ namespace Xam17M_S {
             set {
                 // A fresh delegate still unsubscribes correctly, because delegate removal matches
                 // on target and method, not on instance.
-                EventHandler TResultExpHandler = new EventHandler(this.MenuTResultExp_Click);
+                EventHandler TResultExpHandler = this.MenuTResultExp_Click;
                 // Detaching from the old item first stops a replaced menu entry from still firing
                 // the export handler.
-                if ((this._MenuTResultExp != null)) {
+                if (this._MenuTResultExp != null) {
                     this._MenuTResultExp.Click -= TResultExpHandler;
                 }
                 this._MenuTResultExp = value;
                 // Assigning null leaves no item connected; no handler is attached.
-                if ((this._MenuTResultExp != null)) {
+                if (this._MenuTResultExp != null) {
                     this._MenuTResultExp.Click += TResultExpHandler;
                 }
             }
